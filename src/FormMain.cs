@@ -43,8 +43,9 @@ namespace AdamOPCBrowser
 
         private void toolStrip_MouseEnter(object sender, EventArgs e)
         {
-            // ToolStripItem.ToString returns the item's Text, so these hints depend on the exact
-            // Text values; renaming an item silently drops its hint.
+            // ToolStripItem.ToString returns the item's Text with its mnemonic '&', so the hints are
+            // matched on the Text without it; renaming an item silently drops its hint.
+            sender = sender.ToString().Replace("&", "");
             if (sender.ToString() == "Layout")
             {
                 this.StatusLabelInfo.Text = "Change view layout";

@@ -1,0 +1,7 @@
+namespace AdamOPCBrowser
+{
+    public static class ClassUtInfo
+    {
+        public const string UT_UTILITYNAME = "OPC Browser";
+    }
+}
