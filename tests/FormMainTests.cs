@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -39,7 +40,8 @@ namespace AdamOPCBrowser.Tests
         public void Start_ShowsTitleReadyAndMonitorOnly()
         {
             Assert.Equal(ClassUtInfo.UT_UTILITYNAME, this.form.Text);
-            Assert.Equal(16, this.form.Icon.Width);
+            Bitmap monitorImage = (Bitmap)Resources.Instance.ImageList.Images[Resources.IMAGE_DA_MONITOR];
+            Assert.Equal(monitorImage.GetPixel(8, 13).ToArgb(), this.form.Icon.ToBitmap().GetPixel(8, 13).ToArgb());
             Assert.Equal("Ready", this.Item("StatusLabelInfo").Text);
             SplitContainer split = this.Find<SplitContainer>("splitContainerUD");
             Assert.True(split.Panel1Collapsed);
@@ -180,7 +182,9 @@ namespace AdamOPCBrowser.Tests
             monitor.SelectedNode = monitor.Nodes[0].Nodes[0];
             Raise(monitor, "OnKeyDown", new KeyEventArgs(Keys.Delete));
             monitor.SelectedNode = monitor.Nodes[0];
-            Assert.Equal(new[] { "DigitalInput.DI1" }, this.List("UpdatesListView").Items.Cast<ListViewItem>().Select(row => row.Text));
+            ListView updates = this.List("UpdatesListView");
+            Assert.Equal(new[] { "DigitalInput.DI1" }, updates.Items.Cast<ListViewItem>().Select(row => row.Text));
+            WaitFor(() => updates.Items[0].SubItems[1].Text == "False");
         }
 
         [Fact]
