@@ -120,7 +120,7 @@ namespace AdamOPCBrowser
         {
             FormAboutApplication aboutApplication = new FormAboutApplication();
             aboutApplication.ShowDialog();
-            aboutApplication = null;
+            aboutApplication.Dispose();
         }
 
         private void layoutToolStripMenuItem_Click(object sender, EventArgs e)
