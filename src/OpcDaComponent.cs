@@ -19,5 +19,17 @@ namespace Advantech.OPC.Client
         {
             return node.Tag is Opc.Ae.Subscription;
         }
+
+        /// <summary>
+        /// The DA server of a node in the server browser: the tag of the node's root
+        /// </summary>
+        public static Opc.Da.Server GetDaServer(TreeNode node)
+        {
+            while (node.Parent != null)
+            {
+                node = node.Parent;
+            }
+            return (Opc.Da.Server)node.Tag;
+        }
     }
 }

@@ -65,12 +65,7 @@ namespace Advantech.OPC.Client
                 return;
             }
 
-            TreeNode root = node;
-            while (root.Parent != null)
-            {
-                root = root.Parent;
-            }
-            Opc.Da.Server daServer = (Opc.Da.Server)root.Tag;
+            Opc.Da.Server daServer = OpcDaComponent.GetDaServer(node);
             monitorNode = this.treeView.Nodes[daServer.Name];
             if (monitorNode == null)
             {

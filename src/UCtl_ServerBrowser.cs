@@ -112,12 +112,7 @@ namespace Advantech.OPC.Client
             {
                 return;
             }
-            TreeNode root = node;
-            while (root.Parent != null)
-            {
-                root = root.Parent;
-            }
-            Opc.Da.Server server = (Opc.Da.Server)root.Tag;
+            Opc.Da.Server server = OpcDaComponent.GetDaServer(node);
             Opc.Da.BrowseElement parent = node.Tag as Opc.Da.BrowseElement;
             try
             {
