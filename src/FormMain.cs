@@ -108,7 +108,7 @@ namespace AdamOPCBrowser
             ServerBrowser.AfterSelect += new AfterSelect_EventHandler(OnServerBrowserAfterSelect);
             // Expanding a node refreshes the count too, so it shows the newly loaded children.
             ServerBrowser.AfterExpand += new AfterExpand_EventHandler(OnServerBrowserAfterExpand);
-            MonitorBrowser.SubscriptionAction += new SubscriptionActionEventHandler(SubscriptionsCTRL_SubscriptionAction);
+            MonitorBrowser.SubscriptionAction += new SubscriptionActionEventHandler(MonitorBrowser_SubscriptionAction);
         }
 
         private void cbxSpecification_SelectedIndexChanged(object sender, EventArgs e)
@@ -184,7 +184,7 @@ namespace AdamOPCBrowser
         /// </summary>
         /// <param name="subscription">subscription</param>
         /// <param name="deleted">whether the subscription was deleted</param>
-        private void SubscriptionsCTRL_SubscriptionAction(Subscription subscription, bool deleted)
+        private void MonitorBrowser_SubscriptionAction(Subscription subscription, bool deleted)
         {
             try
             {
