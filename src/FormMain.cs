@@ -14,7 +14,7 @@ namespace AdamOPCBrowser
             // The designer sets Text to "FormMain", so the title must be assigned after this call.
             InitializeComponent();
 
-            // Set Main Fomr Title
+            // Set Main Form Title
             this.Text = ClassUtInfo.UT_UTILITYNAME;
         }
 
@@ -39,7 +39,7 @@ namespace AdamOPCBrowser
         }
         #endregion
 
-        #region toolBtn and tooStripMenuMsg event handler
+        #region toolBtn and toolStripMenu event handler
 
         private void toolStrip_MouseEnter(object sender, EventArgs e)
         {
@@ -149,7 +149,7 @@ namespace AdamOPCBrowser
 
         #region Method
         /// <summary>
-        /// Catch the node that web clicked
+        /// Catch the node that we clicked
         /// </summary>
         /// <param name="node">selected treenode</param>
         private void OnSelectedNodeChanged(TreeNode node)
